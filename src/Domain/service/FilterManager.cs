@@ -1,0 +1,77 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
+using Domain.selectable;
+
+namespace Domain.service
+{
+    /// <summary>
+    /// Filters a copy of the original data by the values chosen for each property.
+    /// </summary>
+    public class FilterManager<T>
+    {
+        private List<T> originalData = new List<T>();
+        private readonly Dictionary<string, SelectableList> opcoes = new Dictionary<string, SelectableList>();
+
+        public List<T> FilteredData { get; private set; } = new List<T>();
+
+        /// <summary>
+        /// Keeps a copy of the data; each property's options are rebuilt from it, and a value left
+        /// unselected before stays unselected.
+        /// </summary>
+        public void ReplaceOriginalData(IEnumerable<T> dados)
+        {
+            originalData = dados.ToList();
+            foreach (var opcao in opcoes)
+            {
+                var desmarcados = opcao.Value.Itens.Where(i => !i.Selecionado).Select(i => i.Valor).ToList();
+                opcao.Value.Itens = criaItens(opcao.Key, valor => !desmarcados.Contains(valor));
+            }
+
+            ApplyFilters();
+        }
+
+        /// <summary>
+        /// The distinct values of the property over the original data, all selected at first; the same
+        /// instance each time.
+        /// </summary>
+        public SelectableList GetOptions(string propriedade)
+        {
+            if (!opcoes.TryGetValue(propriedade, out SelectableList lista))
+            {
+                lista = new SelectableList { Itens = criaItens(propriedade, valor => true) };
+                opcoes.Add(propriedade, lista);
+            }
+
+            return lista;
+        }
+
+        public void ApplyFilters()
+        {
+            FilteredData = originalData.Where(item => opcoes.All(o => o.Value.Itens
+                .Any(i => i.Selecionado && Equals(i.Valor, valorDe(item, o.Key))))).ToList();
+        }
+
+        public bool IsFiltered(string propriedade)
+        {
+            return opcoes.TryGetValue(propriedade, out SelectableList lista) && lista.Itens.Any(i => !i.Selecionado);
+        }
+
+        private List<SelectableItem> criaItens(string propriedade, Func<object, bool> selecionado)
+        {
+            return originalData.Select(item => valorDe(item, propriedade)).Distinct().OrderBy(v => v)
+                .Select(v => new SelectableItem
+                {
+                    Valor = v,
+                    Texto = v is DateTime data ? data.ToString("dd/MM/yyyy") : Convert.ToString(v),
+                    Selecionado = selecionado(v)
+                }).ToList();
+        }
+
+        private static object valorDe(T item, string propriedade)
+        {
+            return TypeDescriptor.GetProperties(typeof(T))[propriedade].GetValue(item);
+        }
+    }
+}

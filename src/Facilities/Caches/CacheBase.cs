@@ -1,0 +1,7 @@
+namespace Facilities.Caches
+{
+    public abstract class CacheBase
+    {
+        public abstract void Atualiza();
+    }
+}

@@ -1,0 +1,10 @@
+namespace Infra.Type
+{
+    public enum State
+    {
+        Unchanged,
+        Inserted,
+        Updated,
+        Deleted
+    }
+}
