@@ -133,6 +133,7 @@ namespace CydaLor.Tests
             Chama(view, "lbDescricaoDoPeriodo_Click", view, EventArgs.Empty);
 
             Assert.Equal(new[] { "RAIS" }, nomes);
+            Assert.EndsWith(DateTime.Today.AddDays(90).ToString("dd/MM/yyyy"), Campo<Label>(view, "lbDescricaoDoPeriodo").Text);
             view.Close();
             view = Abre(new ObrigacoesAgendadasView());
             Assert.Equal(new[] { "RAIS" }, nomes);

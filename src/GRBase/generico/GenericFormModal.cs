@@ -19,17 +19,16 @@ namespace GRBase.generico
             PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
         }
 
-        /// <summary>
-        /// Mono scales the controls to the font but not their minimum sizes, which would then keep an
-        /// auto-sized dialog narrower than its scaled contents.
-        /// </summary>
         protected override void ScaleControl(SizeF factor, BoundsSpecified specified)
         {
             base.ScaleControl(factor, specified);
-            if (Type.GetType("Mono.Runtime") != null)
-            {
-                escalaMinimos(this, factor);
-            }
+            CompatibilidadeMono.EscalaMinimos(this, factor);
+        }
+
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            CompatibilidadeMono.AcompanhaNotificacoes(this);
         }
 
         public virtual void AtribuiDataSources()
@@ -68,15 +67,6 @@ namespace GRBase.generico
                 }
 
                 AplicaModoConsulta(filho);
-            }
-        }
-
-        private static void escalaMinimos(Control control, SizeF factor)
-        {
-            control.MinimumSize = new Size((int)Math.Round(control.MinimumSize.Width * factor.Width), (int)Math.Round(control.MinimumSize.Height * factor.Height));
-            foreach (Control filho in control.Controls)
-            {
-                escalaMinimos(filho, factor);
             }
         }
 

@@ -5,6 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Domain.selectable;
 using Facilities.classes;
+using GRBase.generico;
 using PdfSharpCore;
 using PdfSharpCore.Drawing;
 using PdfSharpCore.Pdf;
@@ -19,6 +20,12 @@ namespace IxsaVan.generico
     /// </summary>
     public class GenericFormChild : Form
     {
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            CompatibilidadeMono.AcompanhaNotificacoes(this);
+        }
+
         public virtual void AtribuiDataSources()
         {
         }

@@ -131,8 +131,8 @@ namespace IxsaVan.cadastro.Views
 
         private void btSalvar_Click(object sender, EventArgs e)
         {
-            // Validate writes the date being typed into the view model before saving.
-            this.Validate();
+            // Validating writes the date being typed into the view model before saving.
+            this.ValidateChildren();
             this.viewModel.Salva();
         }
 

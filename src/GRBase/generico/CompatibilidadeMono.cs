@@ -1,0 +1,63 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace GRBase.generico
+{
+    /// <summary>
+    /// What the forms' bases do under Mono to behave as under .NET; elsewhere nothing.
+    /// </summary>
+    public static class CompatibilidadeMono
+    {
+        private static readonly bool mono = Type.GetType("Mono.Runtime") != null;
+
+        /// <summary>
+        /// Mono scales the controls to the font but not their minimum sizes, which would then keep an
+        /// auto-sized dialog narrower than its scaled contents.
+        /// </summary>
+        public static void EscalaMinimos(Control control, SizeF factor)
+        {
+            if (!mono)
+            {
+                return;
+            }
+
+            foreach (Control item in new[] { control }.Concat(controles(control)))
+            {
+                item.MinimumSize = new Size((int)Math.Round(item.MinimumSize.Width * factor.Width), (int)Math.Round(item.MinimumSize.Height * factor.Height));
+            }
+        }
+
+        /// <summary>
+        /// Mono's bindings do not follow INotifyPropertyChanged, so each binding of the form reads its
+        /// value again when its source notifies its property.
+        /// </summary>
+        public static void AcompanhaNotificacoes(Control form)
+        {
+            if (!mono)
+            {
+                return;
+            }
+
+            var bindings = controles(form).SelectMany(c => c.DataBindings.Cast<Binding>()).ToList();
+            foreach (var fonte in bindings.Select(b => b.DataSource).OfType<INotifyPropertyChanged>().Distinct())
+            {
+                fonte.PropertyChanged += (sender, e) =>
+                {
+                    foreach (Binding binding in bindings.Where(b => b.DataSource == fonte && b.BindingMemberInfo.BindingField == e.PropertyName))
+                    {
+                        binding.ReadValue();
+                    }
+                };
+            }
+        }
+
+        private static IEnumerable<Control> controles(Control control)
+        {
+            return control.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(controles(c)));
+        }
+    }
+}
