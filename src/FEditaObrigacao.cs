@@ -46,7 +46,7 @@ namespace CydaLor
 
 		public Boolean Ativo
         {
-			get => this.Obrigacao.Recorrente;
+			get => this.Obrigacao.Ativo;
             set
 			{
 				// The equality check returns early so that unchanged values raise no
@@ -57,7 +57,7 @@ namespace CydaLor
 					return;
 				}
 
-				this.Obrigacao.Recorrente = value;
+				this.Obrigacao.Ativo = value;
 
 				this.NotifyPropertyChanged(nameof(this.Ativo));
 			}
@@ -119,7 +119,7 @@ namespace CydaLor
 
 				this.NotifyPropertyChanged(nameof(this.IsDiaUtilVisivel));
 
-				this.NotifyPropertyChanged(nameof(this.IsIncluirDomingosVisivel));
+				this.NotifyPropertyChanged(nameof(this.IsIncluirSabadosVisivel));
 
 				this.NotifyPropertyChanged(nameof(this.IsDiaFixoVisivel));
 
@@ -758,13 +758,13 @@ namespace CydaLor
 
 		private void cbMarcaClientes_CheckedChanged(Object sender, EventArgs e)
 		{
-			// Marking all flags every row Inserted and unmarking all flags every row Deleted,
-			// whatever their Id.
+			// Marking all flags every row Updated if it already has an Id, otherwise Inserted, as
+			// a click on one row does; unmarking all flags every row Deleted.
 			foreach (ClienteObrigacao item in this.Obrigacao.ClienteObrigacoes)
 			{
 				item.Selecionado = this.cbMarcaClientes.Checked;
 
-				item.State = this.cbMarcaClientes.Checked ? State.Inserted : State.Deleted;
+				item.State = this.cbMarcaClientes.Checked ? (item.Id > 0 ? State.Updated : State.Inserted) : State.Deleted;
 			}
 
 			this.gridClientes.Refresh();

@@ -20,7 +20,7 @@ namespace CydaLor
         /// obligation or for obligation ID, read-only with "consulta".
         /// </summary>
         [STAThread]
-        private static void Main(string[] args)
+        internal static void Main(string[] args)
         {
             Thread.CurrentThread.CurrentCulture = new CultureInfo("pt-BR");
             Application.EnableVisualStyles();

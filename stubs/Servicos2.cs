@@ -112,12 +112,16 @@ namespace WebserviceClients.Services
                 int proximoVinculo = dados.Obrigacoes.SelectMany(o => o.ClienteObrigacoes).Select(v => v.Id).DefaultIfEmpty().Max() + 1;
                 foreach (ClienteObrigacao linha in obrigacao.ClienteObrigacoes.Where(l => l.State != State.Unchanged))
                 {
-                    vinculos.RemoveAll(v => v.IdCliente == linha.IdCliente);
+                    if (linha.State != State.Inserted)
+                    {
+                        vinculos.RemoveAll(v => v.Id == linha.Id);
+                    }
+
                     if (linha.State != State.Deleted)
                     {
                         vinculos.Add(new ClienteObrigacao
                         {
-                            Id = linha.Id > 0 ? linha.Id : proximoVinculo++,
+                            Id = linha.State == State.Inserted ? proximoVinculo++ : linha.Id,
                             IdCliente = linha.IdCliente,
                             Email = linha.Email,
                             Dia = linha.Dia,
