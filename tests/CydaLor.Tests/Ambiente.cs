@@ -1,8 +1,11 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using DataTransfer.DTO;
 using Facilities.Caches;
@@ -23,17 +26,44 @@ namespace CydaLor.Tests
         private readonly Queue<Action<Form>> respostas = new Queue<Action<Form>>();
         private Form respondida;
         private int abertasAoResponder;
-        private readonly Timer timer = new Timer { Interval = 50 };
+        private readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+
+        private static readonly string pasta = Path.Combine(Path.GetTempPath(), "cydalor-testes");
+
+        static Ambiente()
+        {
+            // An xdg-open of the tests' own notes each file the program opens, instead of showing it.
+            Directory.CreateDirectory(pasta);
+            File.WriteAllText(Path.Combine(pasta, "xdg-open"), "#!/bin/sh\necho \"$1\" >> \"$CYDALOR_ABERTOS\"\n");
+            Process.Start("chmod", $"+x \"{Path.Combine(pasta, "xdg-open")}\"").WaitForExit();
+            Environment.SetEnvironmentVariable("PATH", pasta + Path.PathSeparator + Environment.GetEnvironmentVariable("PATH"));
+        }
 
         protected Ambiente(string usuario = "ana")
         {
-            Environment.SetEnvironmentVariable("CYDALOR_DADOS", Path.Combine(Path.GetTempPath(), "cydalor-testes", Guid.NewGuid() + ".xml"));
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("pt-BR");
+            Environment.SetEnvironmentVariable("CYDALOR_DADOS", Path.Combine(pasta, Guid.NewGuid() + ".xml"));
+            Environment.SetEnvironmentVariable("CYDALOR_ABERTOS", Path.Combine(pasta, Guid.NewGuid() + ".txt"));
             Login.Autentica(usuario);
             CacheLocal.Obrigacoes = null;
             CacheLocal.TiposDeObrigacoes = null;
             CacheLocal.Usuarios = null;
             Cache.ClienteFornecedorCache.Atualiza();
             timer.Tick += responde;
+        }
+
+        /// <summary>
+        /// The files the program opened with xdg-open.
+        /// </summary>
+        protected string[] Abertos()
+        {
+            string lista = Environment.GetEnvironmentVariable("CYDALOR_ABERTOS");
+            for (int i = 0; i < 100 && !File.Exists(lista); i++)
+            {
+                Thread.Sleep(50);
+            }
+
+            return File.Exists(lista) ? File.ReadAllLines(lista) : new string[0];
         }
 
         /// <summary>
@@ -100,6 +130,7 @@ namespace CydaLor.Tests
 
         protected int Agenda(DateTime data, int idUsuario, string nome = "DCTF", int idCliente = 1, string situacao = "Em aberto")
         {
+            var cliente = Cache.ClienteFornecedorCache.ClientesAtivos.First(c => c.Id == idCliente);
             return Servicos2.SalvaObrigacaoAgendada(Login.SessionId, new ObrigacaoAgendadaDTO
             {
                 DataAgendada = data,
@@ -107,7 +138,8 @@ namespace CydaLor.Tests
                 Nome = nome,
                 TipoDeObrigacao = "Federal",
                 IdCliente = idCliente,
-                NomeDoCliente = Cache.ClienteFornecedorCache.ClientesAtivos.First(c => c.Id == idCliente).Nome,
+                NomeDoCliente = cliente.Nome,
+                CnpjCpfDoCliente = cliente.CnpjCpf,
                 IdUsuario = idUsuario,
                 NomeDoUsuario = CacheLocal.Usuarios.First(u => u.Id == idUsuario).Nome,
                 Situacao = situacao

@@ -140,8 +140,10 @@ namespace IxsaVan.generico
         {
             var colunas = grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).ToList();
             var documento = new PdfDocument();
-            var fonte = new XFont("DejaVu Sans", 7);
-            var negrito = new XFont("DejaVu Sans", 7, XFontStyle.Bold);
+            // WinAnsi holds every letter of Portuguese, and keeps the text plain in the file.
+            Func<double, XFontStyle, XFont> criaFonte = (tamanho, estilo) => new XFont("DejaVu Sans", tamanho, estilo, new XPdfFontOptions(PdfFontEncoding.WinAnsi));
+            XFont fonte = criaFonte(7, XFontStyle.Regular);
+            XFont negrito = criaFonte(7, XFontStyle.Bold);
             PdfPage pagina = null;
             XGraphics grafico = null;
             double y = 0;
@@ -172,8 +174,8 @@ namespace IxsaVan.generico
                 double total = Math.Max(1, colunas.Sum(c => c.Width));
                 larguras = colunas.Select(c => c.Width * (pagina.Width.Point - 2 * margem) / total).ToArray();
                 y = margem;
-                grafico.DrawString(nomeDoAplicativo, new XFont("DejaVu Sans", 12, XFontStyle.Bold), XBrushes.Black, margem, y + 10);
-                grafico.DrawString(titulo + (string.IsNullOrEmpty(subtitulo) ? string.Empty : " - " + subtitulo), new XFont("DejaVu Sans", 10), XBrushes.Black, margem, y + 26);
+                grafico.DrawString(nomeDoAplicativo, criaFonte(12, XFontStyle.Bold), XBrushes.Black, margem, y + 10);
+                grafico.DrawString(titulo + (string.IsNullOrEmpty(subtitulo) ? string.Empty : " - " + subtitulo), criaFonte(10, XFontStyle.Regular), XBrushes.Black, margem, y + 26);
                 y += 40;
                 escreveLinha(colunas.Select(c => c.HeaderText.Replace("\n", " ")), negrito);
             };
