@@ -53,12 +53,12 @@ namespace CydaLor.Tests
         }
 
         /// <summary>
-        /// The files the program opened with xdg-open.
+        /// The files the program opened with xdg-open, once there are as many as expected.
         /// </summary>
-        protected string[] Abertos()
+        protected string[] Abertos(int esperados = 1)
         {
             string lista = Environment.GetEnvironmentVariable("CYDALOR_ABERTOS");
-            for (int i = 0; i < 100 && !File.Exists(lista); i++)
+            for (int i = 0; i < 100 && (!File.Exists(lista) || File.ReadAllLines(lista).Length < esperados); i++)
             {
                 Thread.Sleep(50);
             }

@@ -79,10 +79,11 @@ namespace CydaLor.Tests
             Campo<ToolStripMenuItem>(view, "mnExportarParaExcel").PerformClick();
             Campo<ToolStripMenuItem>(view, "mnExportarParaPdf").PerformClick();
 
-            string[] abertos = Abertos();
-            Assert.Equal(3, planilha(abertos[0]).Length);
-            Assert.Equal(cabecalhos, planilha(abertos[0])[2]);
-            Assert.Contains("(Nr. Documento)", pdf(abertos[1]).texto);
+            string[] abertos = Abertos(2);
+            string[][] linhas = planilha(abertos.Single(a => a.EndsWith(".xlsx")));
+            Assert.Equal(3, linhas.Length);
+            Assert.Equal(cabecalhos, linhas[2]);
+            Assert.Contains("(Nr. Documento)", pdf(abertos.Single(a => a.EndsWith(".pdf"))).texto);
         }
     }
 }

@@ -80,7 +80,7 @@ namespace IxsaVan.generico
         public void ApresentaHistoricoDeTransacoes(string tabela, int id, string titulo)
         {
             var grid = criaGrid(Servicos2.ListaHistoricoDeTransacoes(Login.SessionId, tabela, id)
-                .Select(t => new { Data = t.Data.ToString("dd/MM/yyyy HH:mm:ss"), t.Usuario, t.Descricao }).ToList());
+                .Select(t => new { Data = t.Data.ToString("dd/MM/yyyy HH:mm:ss"), Usuário = t.Usuario, Descrição = t.Descricao }).ToList());
             criaJanela(titulo, grid, botao("Fechar", DialogResult.Cancel)).ShowDialog(this);
         }
 
@@ -116,7 +116,7 @@ namespace IxsaVan.generico
         public void ConsultaDocumentosVinculados(string descricao, string tipo, int id)
         {
             var documentos = Servicos2.ListaDocumentos(Login.SessionId, tipo, id);
-            var grid = criaGrid(documentos.Select(d => new { d.Nome, d.Descricao, Data = d.Data.ToString("dd/MM/yyyy HH:mm"), d.Usuario }).ToList());
+            var grid = criaGrid(documentos.Select(d => new { d.Nome, Descrição = d.Descricao, Data = d.Data.ToString("dd/MM/yyyy HH:mm"), Usuário = d.Usuario }).ToList());
             Button abrir = botao("Abrir");
             abrir.Click += (s, e) =>
             {
