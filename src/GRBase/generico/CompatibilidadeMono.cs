@@ -32,10 +32,12 @@ namespace GRBase.generico
         }
 
         /// <summary>
-        /// Mono's bindings do not follow INotifyPropertyChanged, so each binding of the form reads its
-        /// value again when its source notifies its property.
+        /// Once the form has loaded: Mono's bindings do not follow INotifyPropertyChanged, so each
+        /// binding of the form reads its value again when its source notifies its property; and Mono
+        /// does not size the grid columns set to fit their cells, so they are sized whenever the
+        /// grid's data is bound.
         /// </summary>
-        public static void AcompanhaNotificacoes(Control form)
+        public static void AoCarregar(Control form)
         {
             if (!mono)
             {
@@ -52,6 +54,21 @@ namespace GRBase.generico
                         binding.ReadValue();
                     }
                 };
+            }
+
+            foreach (DataGridView grid in controles(form).OfType<DataGridView>())
+            {
+                grid.DataBindingComplete += (sender, e) => ajustaColunas(grid);
+                ajustaColunas(grid);
+            }
+        }
+
+        private static void ajustaColunas(DataGridView grid)
+        {
+            foreach (DataGridViewColumn coluna in grid.Columns.Cast<DataGridViewColumn>()
+                .Where(c => c.Visible && (c.InheritedAutoSizeMode == DataGridViewAutoSizeColumnMode.AllCells || c.InheritedAutoSizeMode == DataGridViewAutoSizeColumnMode.DisplayedCells)))
+            {
+                grid.AutoResizeColumn(coluna.Index, coluna.InheritedAutoSizeMode);
             }
         }
 

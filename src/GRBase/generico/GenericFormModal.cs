@@ -28,7 +28,7 @@ namespace GRBase.generico
         protected override void OnLoad(EventArgs e)
         {
             base.OnLoad(e);
-            CompatibilidadeMono.AcompanhaNotificacoes(this);
+            CompatibilidadeMono.AoCarregar(this);
         }
 
         public virtual void AtribuiDataSources()

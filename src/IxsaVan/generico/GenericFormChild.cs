@@ -23,7 +23,7 @@ namespace IxsaVan.generico
         protected override void OnLoad(EventArgs e)
         {
             base.OnLoad(e);
-            CompatibilidadeMono.AcompanhaNotificacoes(this);
+            CompatibilidadeMono.AoCarregar(this);
         }
 
         public virtual void AtribuiDataSources()
