@@ -106,6 +106,11 @@ namespace CydaLor.Tests
 
             Assert.Equal(new[] { "Confirma exclusão?" }, Mensagens);
             Assert.Equal(new[] { "GIA" }, nomes);
+            Campo<TextBox>(view, "tbLocalizar").Text = "x";
+            Chama(view, "timer_Tick", view, EventArgs.Empty);
+            Campo<TextBox>(view, "tbLocalizar").Text = "";
+            Chama(view, "timer_Tick", view, EventArgs.Empty);
+            Assert.Equal(new[] { "GIA" }, nomes);
             Assert.Equal(new[] { "GIA" }, Servicos2.ListaObrigacoesAgendadas(Login.SessionId, DateTime.Today, DateTime.Today, null).Select(o => o.Nome));
         }
 
