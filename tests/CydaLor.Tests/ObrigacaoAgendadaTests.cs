@@ -42,8 +42,6 @@ namespace CydaLor.Tests
 
             var combo = Campo<ComboBox>(janela, nome);
             combo.SelectedIndex = combo.FindStringExact(texto);
-            combo.GetType().GetMethod("OnSelectionChangeCommitted", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                .Invoke(combo, new object[] { EventArgs.Empty });
         }
 
         [Fact]

@@ -35,7 +35,7 @@ namespace GRBase.generico
         /// Once the form has loaded: Mono's bindings do not follow INotifyPropertyChanged, so each
         /// binding of the form reads its value again when its source notifies its property; and Mono
         /// does not size the grid columns set to fit their cells, so they are sized whenever the
-        /// grid's data is bound.
+        /// grid's list changes.
         /// </summary>
         public static void AoCarregar(Control form)
         {
@@ -58,8 +58,25 @@ namespace GRBase.generico
 
             foreach (DataGridView grid in controles(form).OfType<DataGridView>())
             {
-                grid.DataBindingComplete += (sender, e) => ajustaColunas(grid);
-                ajustaColunas(grid);
+                IBindingList lista = null;
+                ListChangedEventHandler ajusta = (sender, e) => ajustaColunas(grid);
+                EventHandler acompanha = (sender, e) =>
+                {
+                    if (lista != null)
+                    {
+                        lista.ListChanged -= ajusta;
+                    }
+
+                    lista = grid.DataSource as IBindingList;
+                    if (lista != null)
+                    {
+                        lista.ListChanged += ajusta;
+                    }
+
+                    ajustaColunas(grid);
+                };
+                grid.DataSourceChanged += acompanha;
+                acompanha(grid, EventArgs.Empty);
             }
         }
 

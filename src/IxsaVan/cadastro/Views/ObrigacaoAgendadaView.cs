@@ -58,10 +58,6 @@ namespace IxsaVan.cadastro.Views
             this.CancelButton = this.btCancelar;
 
             this.btSalvar.Click += this.btSalvar_Click;
-            this.cbObrigacao.SelectionChangeCommitted += this.cbObrigacao_SelectionChangeCommitted;
-            this.cbCliente.SelectionChangeCommitted += this.cbCliente_SelectionChangeCommitted;
-            this.cbUsuario.SelectionChangeCommitted += this.cbUsuario_SelectionChangeCommitted;
-            this.cbSituacao.SelectionChangeCommitted += (s, e) => this.viewModel.Situacao = this.cbSituacao.SelectedItem as string;
             this.Load += this.view_Load;
         }
 
@@ -112,6 +108,13 @@ namespace IxsaVan.cadastro.Views
                     }
                 }
 
+                // Attached only now, so the initial choice does not write back; Mono raises no
+                // SelectionChangeCommitted for a choice made with the keyboard.
+                this.cbObrigacao.SelectedIndexChanged += this.cbObrigacao_SelectedIndexChanged;
+                this.cbCliente.SelectedIndexChanged += this.cbCliente_SelectedIndexChanged;
+                this.cbUsuario.SelectedIndexChanged += this.cbUsuario_SelectedIndexChanged;
+                this.cbSituacao.SelectedIndexChanged += (s, a) => this.viewModel.Situacao = this.cbSituacao.SelectedItem as string ?? this.viewModel.Situacao;
+
                 this.cbObrigacao.Enabled = this.viewModel.IsAlteracaoDeObrigacaoPermitida;
                 this.cbCliente.Enabled = this.viewModel.IsAlteracaoDeClientePermitida;
                 this.cbUsuario.Enabled = this.viewModel.IsAlteracaoDeUsuarioPermitida;
@@ -136,26 +139,38 @@ namespace IxsaVan.cadastro.Views
             this.viewModel.Salva();
         }
 
-        private void cbObrigacao_SelectionChangeCommitted(object sender, EventArgs e)
+        private void cbObrigacao_SelectedIndexChanged(object sender, EventArgs e)
         {
-            var obrigacao = (Obrigacao)this.cbObrigacao.SelectedItem;
+            if (!(this.cbObrigacao.SelectedItem is Obrigacao obrigacao))
+            {
+                return;
+            }
+
             this.viewModel.IdObrigacao = obrigacao.Id;
             this.viewModel.Nome = obrigacao.Nome;
             this.viewModel.TipoDeObrigacao = obrigacao.Tipo;
             this.obrigacaoAgendada.DocumentoObrigatorio = obrigacao.DocumentoObrigatorio;
         }
 
-        private void cbCliente_SelectionChangeCommitted(object sender, EventArgs e)
+        private void cbCliente_SelectedIndexChanged(object sender, EventArgs e)
         {
-            var cliente = (ClienteFornecedorDTO)this.cbCliente.SelectedItem;
+            if (!(this.cbCliente.SelectedItem is ClienteFornecedorDTO cliente))
+            {
+                return;
+            }
+
             this.viewModel.IdCliente = cliente.Id;
             this.viewModel.NomeDoCliente = cliente.Nome;
             this.viewModel.CnpjCpfDoCliente = cliente.CnpjCpf;
         }
 
-        private void cbUsuario_SelectionChangeCommitted(object sender, EventArgs e)
+        private void cbUsuario_SelectedIndexChanged(object sender, EventArgs e)
         {
-            var usuario = (UsuarioDTO)this.cbUsuario.SelectedItem;
+            if (!(this.cbUsuario.SelectedItem is UsuarioDTO usuario))
+            {
+                return;
+            }
+
             this.viewModel.IdUsuario = usuario.Id;
             this.viewModel.NomeDoUsuario = usuario.Nome;
         }
