@@ -141,7 +141,8 @@ namespace IxsaVan.generico
             var colunas = grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).ToList();
             var documento = new PdfDocument();
             // WinAnsi holds every letter of Portuguese, and keeps the text plain in the file.
-            Func<double, XFontStyle, XFont> criaFonte = (tamanho, estilo) => new XFont("DejaVu Sans", tamanho, estilo, new XPdfFontOptions(PdfFontEncoding.WinAnsi));
+            string familia = Environment.OSVersion.Platform == PlatformID.Win32NT ? "Arial" : "DejaVu Sans";
+            Func<double, XFontStyle, XFont> criaFonte = (tamanho, estilo) => new XFont(familia, tamanho, estilo, new XPdfFontOptions(PdfFontEncoding.WinAnsi));
             XFont fonte = criaFonte(7, XFontStyle.Regular);
             XFont negrito = criaFonte(7, XFontStyle.Bold);
             PdfPage pagina = null;
