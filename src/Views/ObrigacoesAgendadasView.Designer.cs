@@ -536,7 +536,7 @@ namespace CydaLor.Views
             this.panelLayout.Name = "panelLayout";
             this.panelLayout.RowCount = 2;
             this.panelLayout.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            this.panelLayout.RowStyles.Add(new System.Windows.Forms.RowStyle());
+            this.panelLayout.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.panelLayout.Size = new System.Drawing.Size(998, 339);
             this.panelLayout.TabIndex = 4;
             // 

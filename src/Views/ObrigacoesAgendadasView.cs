@@ -57,8 +57,10 @@ namespace CydaLor.Views
 
         public bool EditaGeracaoDeAgenda()
         {
-            var view = new GeracaoDeAgendaView();
-            return view.ShowDialog() == DialogResult.OK;
+            using (var view = new GeracaoDeAgendaView())
+            {
+                return view.ShowDialog() == DialogResult.OK;
+            }
         }
 
         private void view_Load(object sender, EventArgs e)
@@ -243,6 +245,7 @@ namespace CydaLor.Views
                 // 730 is handed to the period dialog together with the current dates.
                 var view = new PeriodoView(periodo, 730);
                 view.ShowDialog();
+                view.Dispose();
 
                 if (view.DialogResult != DialogResult.OK) return;
 

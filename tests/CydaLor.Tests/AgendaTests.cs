@@ -30,6 +30,7 @@ namespace CydaLor.Tests
             Assert.Equal("Dias\nFaltantes", grid.Columns["DiasFaltantes"].HeaderText);
             Assert.Equal(10, grid.Rows[1].Cells["DiasFaltantes"].Value);
             Assert.True(new[] { "btGerarAgenda", "btIncluir", "btAlterar", "btExcluir" }.All(b => Campo<ToolStripButton>(view, b).Enabled));
+            Assert.InRange(grid.Bottom, 0, grid.Parent.ClientSize.Height);
         }
 
         [Fact]
@@ -150,9 +151,10 @@ namespace CydaLor.Tests
         {
             view = Abre(new ObrigacoesAgendadasView());
             string descricao = Campo<Label>(view, "lbDescricaoDoPeriodo").Text;
+            Form periodo = null;
 
             Responde(
-                Clica("OK", janela => Campo<DateTimePicker>(janela, "dtFinal").Value = DateTime.Today.AddDays(-1)),
+                Clica("OK", janela => Campo<DateTimePicker>(periodo = janela, "dtFinal").Value = DateTime.Today.AddDays(-1)),
                 Botao(DialogResult.OK),
                 Clica("OK", janela => Campo<DateTimePicker>(janela, "dtFinal").Value = DateTime.Today.AddDays(731)),
                 Botao(DialogResult.OK),
@@ -161,6 +163,10 @@ namespace CydaLor.Tests
 
             Assert.Equal(new[] { "A data final é anterior à data inicial!", "O período não pode ultrapassar 730 dias!" }, Mensagens);
             Assert.Equal(descricao, Campo<Label>(view, "lbDescricaoDoPeriodo").Text);
+
+            // Left undisposed, the dialog keeps its message boxes, whose finalizers then lay out its
+            // disposed date pickers and end the program under Mono.
+            Assert.True(periodo.IsDisposed);
         }
 
         [Fact]

@@ -53,11 +53,13 @@ namespace CydaLor.Tests
         {
             Servicos2.SalvaObrigacao(Login.SessionId, obrigacao("Mensal", 10, 1, 2027, 1, 2));
             var view = abreNoPrimeiroTrimestre();
+            Form geracao = null;
 
-            Responde(gera(janeiro, marco), Botao(DialogResult.OK));
+            Responde(janela => gera(janeiro, marco)(geracao = janela), Botao(DialogResult.OK));
             Campo<ToolStripButton>(view, "btGerarAgenda").PerformClick();
 
             Assert.Equal(new[] { "6 obrigação(ões) agendada(s)." }, Mensagens);
+            Assert.True(geracao.IsDisposed);
             Assert.Equal(new[]
             {
                 "11/01/2027 Padaria Pão Dourado Ltda Bruno Tavares Em aberto",
