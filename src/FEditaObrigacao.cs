@@ -618,6 +618,10 @@ namespace CydaLor
 				// value. Attaching it earlier would let loading clear every client's MesInicial
 				// and AnoInicial.
 				this.ckPrazoPorCliente.CheckedChanged += this.ckDefinirPorCliente_CheckedChanged;
+
+				// Mono raises no SelectionChangeCommitted for a periodicity chosen with the arrow
+				// keys, so the choice is also written whenever the selected index changes.
+				this.cbPeriodicidade.SelectedIndexChanged += this.cbPeriodicidade_SelectionChangeCommitted;
 				
 				if (this.IsModoConsulta)
 				{

@@ -21,6 +21,12 @@ namespace CydaLor.Tests
 
         private T controle<T>(string nome) => Campo<T>(form, nome);
 
+        /// <summary>
+        /// The visible columns fit in the grid, and "Ano Inicial" is as wide as its header and years.
+        /// </summary>
+        private bool colunasCabem => grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Sum(c => c.Width) <= grid.ClientSize.Width
+            && grid.Columns["AnoInicial"].Width >= grid.Columns["AnoInicial"].GetPreferredWidth(DataGridViewAutoSizeColumnMode.AllCells, true);
+
         private void periodicidade(string valor)
         {
             controle<ComboBox>("cbPeriodicidade").SelectedItem = valor;
@@ -96,7 +102,9 @@ namespace CydaLor.Tests
             periodicidade("Diária");
             Assert.Equal((true, true, false, false), (visivel("ckIncluirSabados"), visivel("ckIncluirDomingos"), visivel("rbDiaUtil"), visivel("rbDiaFixo")));
 
-            periodicidade("Trimestral");
+            // A choice made with the arrow keys changes the index alone: Mono raises no SelectionChangeCommitted.
+            controle<ComboBox>("cbPeriodicidade").SelectedItem = "Trimestral";
+            Assert.Equal("Trimestral", form.Periodicidade);
             Assert.Equal((false, false, true, true), (visivel("ckIncluirSabados"), visivel("ckIncluirDomingos"), visivel("rbDiaUtil"), visivel("rbDiaFixo")));
             Assert.True(visivel("panelTratamento"));
 
@@ -150,6 +158,7 @@ namespace CydaLor.Tests
             controle<CheckBox>("ckPrazoPorCliente").Checked = true;
 
             Assert.True(grid.Columns["Dia"].Visible && grid.Columns["MesInicial"].Visible && grid.Columns["AnoInicial"].Visible);
+            Assert.True(colunasCabem);
             Assert.Equal((5, null, null), (linha.Dia, linha.MesInicial, linha.AnoInicial));
             linha.Dia = 20;
             linha.MesInicial = 3;
@@ -197,9 +206,9 @@ namespace CydaLor.Tests
         [Fact]
         public void A_obrigacao_existente_mostra_o_que_foi_salvo_e_a_consulta_e_somente_leitura()
         {
-            var obrigacao = salvaNoServico(new Obrigacao { Nome = "DIRF", Tipo = "Federal", Ativo = false, Recorrente = true, Periodicidade = "Anual", Dia = 28, MesInicial = 2, AnoInicial = DateTime.Today.Year, DiasPrimeiroAviso = 7 }, 3);
+            var obrigacao = salvaNoServico(new Obrigacao { Nome = "DIRF", Tipo = "Federal", Ativo = false, Recorrente = true, Periodicidade = "Anual", Dia = 28, MesInicial = 2, AnoInicial = DateTime.Today.Year, DiasPrimeiroAviso = 7, PrazoPorCliente = true }, 3);
             string nome = null, periodicidade = null, dias = null, fechar = null;
-            bool ativa = true, somenteLeitura = false, salvarVisivel = true, gradeSomenteLeitura = false;
+            bool ativa = true, somenteLeitura = false, salvarVisivel = true, gradeSomenteLeitura = false, cabem = false;
             string[] marcados = null;
 
             Responde(janela =>
@@ -214,12 +223,13 @@ namespace CydaLor.Tests
                 salvarVisivel = controle<Button>("btSalvar").Visible;
                 gradeSomenteLeitura = grid.ReadOnly;
                 fechar = controle<Button>("btCancelar").Text;
+                cabem = colunasCabem;
                 janela.DialogResult = DialogResult.Cancel;
             });
             Program.Main(new[] { "obrigacao", obrigacao.Id.ToString(), "consulta" });
 
             Assert.Equal(("DIRF", "Anual", "7", false, "Marta Albuquerque"), (nome, periodicidade, dias, ativa, string.Join(",", marcados)));
-            Assert.Equal((true, false, true, "Fechar"), (somenteLeitura, salvarVisivel, gradeSomenteLeitura, fechar));
+            Assert.Equal((true, false, true, "Fechar", true), (somenteLeitura, salvarVisivel, gradeSomenteLeitura, fechar, cabem));
         }
     }
 }

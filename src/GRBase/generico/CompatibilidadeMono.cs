@@ -35,7 +35,7 @@ namespace GRBase.generico
         /// Once the form has loaded: Mono's bindings do not follow INotifyPropertyChanged, so each
         /// binding of the form reads its value again when its source notifies its property; and Mono
         /// does not size the grid columns set to fit their cells, so they are sized whenever the
-        /// grid's list changes.
+        /// grid's list or its visible columns change, and the columns that fill the rest follow.
         /// </summary>
         public static void AoCarregar(Control form)
         {
@@ -76,6 +76,18 @@ namespace GRBase.generico
                     ajustaColunas(grid);
                 };
                 grid.DataSourceChanged += acompanha;
+
+                // Showing or hiding a column only invalidates the grid under Mono, so the columns
+                // are sized again when the grid is invalidated with other columns visible.
+                string visiveis = colunasVisiveis(grid);
+                grid.Invalidated += (sender, e) =>
+                {
+                    if (colunasVisiveis(grid) != visiveis)
+                    {
+                        visiveis = colunasVisiveis(grid);
+                        ajustaColunas(grid);
+                    }
+                };
                 acompanha(grid, EventArgs.Empty);
             }
         }
@@ -87,6 +99,13 @@ namespace GRBase.generico
             {
                 grid.AutoResizeColumn(coluna.Index, coluna.InheritedAutoSizeMode);
             }
+
+            grid.PerformLayout();
+        }
+
+        private static string colunasVisiveis(DataGridView grid)
+        {
+            return string.Join(",", grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.Index));
         }
 
         private static IEnumerable<Control> controles(Control control)
