@@ -763,7 +763,10 @@ namespace CydaLor
 		private void cbMarcaClientes_CheckedChanged(Object sender, EventArgs e)
 		{
 			// Marking all flags every row Updated if it already has an Id, otherwise Inserted, as
-			// a click on one row does; unmarking all flags every row Deleted.
+			// a click on one row does; unmarking all flags every row Deleted. The cell being edited
+			// is ended first, or it would write its old tick back over its row later.
+			this.gridClientes.EndEdit();
+
 			foreach (ClienteObrigacao item in this.Obrigacao.ClienteObrigacoes)
 			{
 				item.Selecionado = this.cbMarcaClientes.Checked;

@@ -34,17 +34,34 @@ namespace CydaLor.Tests
         }
 
         /// <summary>
-        /// A click on the check box of the row, as the grid delivers it: CellClick first, then the value.
+        /// A mouse click on the check box of the row, through the grid's own handling: the grid takes
+        /// the focus and its current cell moves there; the tick is written when that edit ends.
         /// </summary>
         private void clica(int linha)
         {
-            Chama(form, "gridClientes_CellClick", grid, new DataGridViewCellEventArgs(0, linha));
-            var item = (ClienteObrigacao)grid.Rows[linha].DataBoundItem;
-            item.Selecionado = !item.Selecionado;
+            var celula = grid.GetCellDisplayRectangle(0, linha, false);
+            var clique = new MouseEventArgs(MouseButtons.Left, 1, celula.X + celula.Width / 2, celula.Y + celula.Height / 2, 0);
+            grid.Focus();
+            Chama(grid, "OnMouseDown", clique);
+            Chama(grid, "OnMouseUp", clique);
+            Chama(grid, "OnMouseClick", clique);
         }
 
+        /// <summary>
+        /// A click on a check box of the dialog, which takes the focus from the grid first.
+        /// </summary>
+        private void marca(string nome, bool valor)
+        {
+            controle<CheckBox>(nome).Focus();
+            controle<CheckBox>(nome).Checked = valor;
+        }
+
+        /// <summary>
+        /// A click on Salvar, which takes the focus from the grid and so ends its edit.
+        /// </summary>
         private void salva()
         {
+            grid.EndEdit();
             form.ValidateChildren();
             Chama(form, "btSalvar_Click", form, EventArgs.Empty);
         }
@@ -176,31 +193,48 @@ namespace CydaLor.Tests
         {
             var obrigacao = salvaNoServico(new Obrigacao { Nome = "RAIS", Tipo = "Trabalhista", Recorrente = true, Periodicidade = "Anual" }, 1);
             Func<int[]> vinculados = () => Servicos2.ConsultaObrigacao(Login.SessionId, obrigacao.Id).ClienteObrigacoes.Where(c => c.Selecionado).Select(c => c.IdCliente).OrderBy(c => c).ToArray();
+            Func<int[]> marcados = () => grid.Rows.Cast<DataGridViewRow>().Select(r => (ClienteObrigacao)r.DataBoundItem).Where(c => c.Selecionado).Select(c => c.IdCliente).OrderBy(c => c).ToArray();
             Func<FEditaObrigacao> abre = () => form = Abre(new FEditaObrigacao(Servicos2.ConsultaObrigacao(Login.SessionId, obrigacao.Id), false));
 
+            // The grid opens editing the first row's tick: "Marcar todos" must not leave it to be
+            // written back when another row is clicked.
             abre();
-            controle<CheckBox>("cbMarcaClientes").Checked = true;
-            salva();
-            Assert.Equal(new[] { 1, 2, 3, 4 }, vinculados());
-            Assert.Equal(4, Servicos2.ListaObrigacoes(Login.SessionId).Single().ClienteObrigacoes.Count);
-
-            abre();
-            clica(0);
-            controle<CheckBox>("ckMostrarMarcados").Checked = true;
+            marca("cbMarcaClientes", true);
+            clica(2);
+            marca("ckMostrarMarcados", true);
             Assert.Equal(3, grid.RowCount);
+            Assert.Equal(new[] { 1, 2, 4 }, marcados());
             salva();
-            Assert.Equal(new[] { 1, 3, 4 }, vinculados());
+            Assert.Equal(new[] { 1, 2, 4 }, vinculados());
+            Assert.Equal(3, Servicos2.ListaObrigacoes(Login.SessionId).Single().ClienteObrigacoes.Count);
+
+            abre();
+            marca("cbMarcaClientes", true);
+            marca("cbMarcaClientes", false);
+            clica(2);
+            salva();
+            Assert.Equal(new[] { 3 }, marcados());
+            Assert.Equal(new[] { 3 }, vinculados());
+
+            abre();
+            marca("ckPrazoPorCliente", true);
+            foreach (var cliente in grid.Rows.Cast<DataGridViewRow>().Skip(1).Select(r => (ClienteObrigacao)r.DataBoundItem))
+            {
+                (cliente.Dia, cliente.MesInicial, cliente.AnoInicial, cliente.Email) = (10, 1, 2027, "a@b.com");
+            }
+
+            marca("cbMarcaClientes", true);
+            clica(3);
+            Responde(Botao(DialogResult.OK));
+            salva();
+            Assert.Equal(new[] { "Dia e/ou mês e/ou ano inicial não informado para todos os clientes selecionados!", "E-mail não informado para um ou mais clientes!" }, Mensagens.Single().Split(new[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries));
+            Assert.Equal(new[] { 3 }, vinculados());
 
             abre();
             clica(0);
+            clica(2);
             salva();
-            Assert.Equal(new[] { 1, 2, 3, 4 }, vinculados());
-
-            abre();
-            controle<CheckBox>("cbMarcaClientes").Checked = true;
-            controle<CheckBox>("cbMarcaClientes").Checked = false;
-            salva();
-            Assert.Empty(vinculados());
+            Assert.Equal(new[] { 2 }, vinculados());
         }
 
         [Fact]
