@@ -128,7 +128,7 @@ namespace CydaLor.Tests
             return janela;
         }
 
-        protected int Agenda(DateTime data, int idUsuario, string nome = "DCTF", int idCliente = 1, string situacao = "Em aberto")
+        protected int Agenda(DateTime data, int idUsuario, string nome = "DCTF", int idCliente = 1, string situacao = "Em aberto", DateTime? atualizacao = null)
         {
             var cliente = Cache.ClienteFornecedorCache.ClientesAtivos.First(c => c.Id == idCliente);
             return Servicos2.SalvaObrigacaoAgendada(Login.SessionId, new ObrigacaoAgendadaDTO
@@ -142,7 +142,8 @@ namespace CydaLor.Tests
                 CnpjCpfDoCliente = cliente.CnpjCpf,
                 IdUsuario = idUsuario,
                 NomeDoUsuario = CacheLocal.Usuarios.First(u => u.Id == idUsuario).Nome,
-                Situacao = situacao
+                Situacao = situacao,
+                DataDaUltimaAtualizacao = atualizacao
             }).Id;
         }
 

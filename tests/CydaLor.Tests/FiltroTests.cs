@@ -60,6 +60,18 @@ namespace CydaLor.Tests
 
             filtra("Situação", "Cancelar", "Em aberto");
             Assert.Equal(new[] { "DCTF", "RAIS" }, nomes);
+
+            // One option per date as the column shows it, whatever the time of day.
+            string hoje = DateTime.Today.ToString("dd/MM/yyyy"), ontem = DateTime.Today.AddDays(-1).ToString("dd/MM/yyyy");
+            Agenda(DateTime.Today, 1, "DEFIS", atualizacao: DateTime.Today.AddHours(9));
+            Agenda(DateTime.Today, 1, "PGDAS-D", atualizacao: DateTime.Today.AddHours(15));
+            Agenda(DateTime.Today, 1, "SPED ECD", atualizacao: DateTime.Today.AddDays(-1).AddHours(10));
+            Chama(view, "view_KeyDown", view, new KeyEventArgs(Keys.F5));
+            filtra("Última_Atualização", "OK", hoje);
+            Assert.Equal(new[] { "", ontem, hoje }, opcoes);
+            Assert.Equal(new[] { "DCTF", "RAIS", "SPED ECD" }, nomes);
+            filtra("Última_Atualização", "Cancelar");
+            Assert.Equal(new[] { "", ontem }, opcoes);
         }
 
         [Fact]

@@ -7,7 +7,8 @@ using Domain.selectable;
 namespace Domain.service
 {
     /// <summary>
-    /// Filters a copy of the original data by the values chosen for each property.
+    /// Filters a copy of the original data by the values chosen for each property, each value as
+    /// the grid shows it: a date without its time of day.
     /// </summary>
     public class FilterManager<T>
     {
@@ -25,8 +26,8 @@ namespace Domain.service
             originalData = dados.ToList();
             foreach (var opcao in opcoes)
             {
-                var desmarcados = opcao.Value.Itens.Where(i => !i.Selecionado).Select(i => i.Valor).ToList();
-                opcao.Value.Itens = criaItens(opcao.Key, valor => !desmarcados.Contains(valor));
+                var desmarcados = opcao.Value.Itens.Where(i => !i.Selecionado).Select(i => i.Texto).ToList();
+                opcao.Value.Itens = criaItens(opcao.Key, texto => !desmarcados.Contains(texto));
             }
 
             ApplyFilters();
@@ -40,7 +41,7 @@ namespace Domain.service
         {
             if (!opcoes.TryGetValue(propriedade, out SelectableList lista))
             {
-                lista = new SelectableList { Itens = criaItens(propriedade, valor => true) };
+                lista = new SelectableList { Itens = criaItens(propriedade, texto => true) };
                 opcoes.Add(propriedade, lista);
             }
 
@@ -50,7 +51,7 @@ namespace Domain.service
         public void ApplyFilters()
         {
             FilteredData = originalData.Where(item => opcoes.All(o => o.Value.Itens
-                .Any(i => i.Selecionado && Equals(i.Valor, valorDe(item, o.Key))))).ToList();
+                .Any(i => i.Selecionado && i.Texto == textoDe(valorDe(item, o.Key))))).ToList();
         }
 
         public bool IsFiltered(string propriedade)
@@ -58,15 +59,20 @@ namespace Domain.service
             return opcoes.TryGetValue(propriedade, out SelectableList lista) && lista.Itens.Any(i => !i.Selecionado);
         }
 
-        private List<SelectableItem> criaItens(string propriedade, Func<object, bool> selecionado)
+        private List<SelectableItem> criaItens(string propriedade, Func<string, bool> selecionado)
         {
-            return originalData.Select(item => valorDe(item, propriedade)).Distinct().OrderBy(v => v)
-                .Select(v => new SelectableItem
+            return originalData.Select(item => valorDe(item, propriedade)).OrderBy(v => v).GroupBy(textoDe)
+                .Select(g => new SelectableItem
                 {
-                    Valor = v,
-                    Texto = v is DateTime data ? data.ToString("dd/MM/yyyy") : Convert.ToString(v),
-                    Selecionado = selecionado(v)
+                    Valor = g.First(),
+                    Texto = g.Key,
+                    Selecionado = selecionado(g.Key)
                 }).ToList();
+        }
+
+        private static string textoDe(object valor)
+        {
+            return valor is DateTime data ? data.ToString("dd/MM/yyyy") : Convert.ToString(valor);
         }
 
         private static object valorDe(T item, string propriedade)
