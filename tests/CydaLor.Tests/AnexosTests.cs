@@ -15,6 +15,7 @@ namespace CydaLor.Tests
         private ObrigacoesAgendadasView view;
         private string titulo;
         private string[][] linhas;
+        private bool descricoesInteiras;
 
         public AnexosTests()
         {
@@ -32,13 +33,18 @@ namespace CydaLor.Tests
         }
 
         /// <summary>
-        /// Notes the window's title and rows, and what else the test does in it, then closes it.
+        /// Notes the window's title and rows, whether the columns fit and each description shows
+        /// whole, and what else the test does in it, then closes it.
         /// </summary>
         private Action<Form> le(Action<Form> depois = null) => janela =>
         {
             titulo = janela.Text;
-            linhas = Controles(janela).OfType<DataGridView>().Single().Rows.Cast<DataGridViewRow>()
+            var grid = Controles(janela).OfType<DataGridView>().Single();
+            linhas = grid.Rows.Cast<DataGridViewRow>()
                 .Select(r => r.Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.Value)).ToArray()).ToArray();
+            var descricao = grid.Columns["Descrição"];
+            descricoesInteiras = grid.Columns.Cast<DataGridViewColumn>().Sum(c => c.Width) <= grid.ClientSize.Width
+                && linhas.All(l => TextRenderer.MeasureText(l[descricao.Index], grid.Font).Width < descricao.Width);
             depois?.Invoke(janela);
             janela.DialogResult = DialogResult.Cancel;
         };
@@ -61,6 +67,7 @@ namespace CydaLor.Tests
             Assert.Equal(("Ana Ribeiro", "Bruno Tavares"), (linhas[0][1], linhas[1][1]));
             Assert.StartsWith("Inclusão: DCTF - Marta Albuquerque - 20/12/2026 - Em aberto", linhas[0][2]);
             Assert.StartsWith("Alteração: DCTF - Marta Albuquerque - 20/12/2026 - Concluída", linhas[1][2]);
+            Assert.True(descricoesInteiras);
         }
 
         [Fact]
@@ -110,6 +117,7 @@ namespace CydaLor.Tests
 
             Assert.Equal($"Documentos vinculados - {descricao}", titulo);
             Assert.Equal(("guia.pdf", descricao, "Ana Ribeiro"), (linhas.Single()[0], linhas.Single()[1], linhas.Single()[3]));
+            Assert.True(descricoesInteiras);
             string aberto = Abertos().Single();
             Assert.EndsWith("guia.pdf", aberto);
             Assert.Equal(new byte[] { 1, 2, 3 }, File.ReadAllBytes(aberto));

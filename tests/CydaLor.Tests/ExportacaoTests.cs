@@ -67,7 +67,8 @@ namespace CydaLor.Tests
 
             var (paisagem, texto) = pdf(Abertos().Single());
             Assert.True(paisagem);
-            Assert.All(new[] { "CydaLor", "115 - Agenda de obrigações", "Situação", "Última Atualização", "20/12/2026", "Marta Albuquerque", "RAIS" }, t => Assert.Contains("(" + t + ")", texto));
+            // The headers the grid shows on two lines are written on two lines, so none is cut.
+            Assert.All(new[] { "CydaLor", "115 - Agenda de obrigações", "Situação", "Dias", "Faltantes", "Última", "Atualização", "20/12/2026", "Marta Albuquerque", "RAIS" }, t => Assert.Contains("(" + t + ")", texto));
             Assert.DoesNotContain("(Gestor)", texto);
         }
 

@@ -151,20 +151,26 @@ namespace IxsaVan.generico
             double margem = 30;
             double[] larguras = null;
 
-            Action<IEnumerable<string>, XFont> escreveLinha = (textos, fonteDaLinha) =>
+            // Each cell is written as the lines it is given, one under the other, clipped to its column.
+            Action<IEnumerable<string[]>, XFont> escreveLinha = (celulas, fonteDaLinha) =>
             {
                 double x = margem;
-                int i = 0;
-                foreach (string texto in textos)
+                int i = 0, altura = 1;
+                foreach (string[] textos in celulas)
                 {
+                    altura = Math.Max(altura, textos.Length);
                     grafico.Save();
-                    grafico.IntersectClip(new XRect(x, y, larguras[i] - 2, 12));
-                    grafico.DrawString(texto ?? string.Empty, fonteDaLinha, XBrushes.Black, new XRect(x, y, larguras[i] - 2, 12), XStringFormats.TopLeft);
+                    grafico.IntersectClip(new XRect(x, y, larguras[i] - 2, 12 * textos.Length));
+                    for (int k = 0; k < textos.Length; k++)
+                    {
+                        grafico.DrawString(textos[k] ?? string.Empty, fonteDaLinha, XBrushes.Black, new XRect(x, y + 12 * k, larguras[i] - 2, 12), XStringFormats.TopLeft);
+                    }
+
                     grafico.Restore();
                     x += larguras[i++];
                 }
 
-                y += 12;
+                y += 12 * altura;
             };
             Action novaPagina = () =>
             {
@@ -178,7 +184,8 @@ namespace IxsaVan.generico
                 grafico.DrawString(nomeDoAplicativo, criaFonte(12, XFontStyle.Bold), XBrushes.Black, margem, y + 10);
                 grafico.DrawString(titulo + (string.IsNullOrEmpty(subtitulo) ? string.Empty : " - " + subtitulo), criaFonte(10, XFontStyle.Regular), XBrushes.Black, margem, y + 26);
                 y += 40;
-                escreveLinha(colunas.Select(c => c.HeaderText.Replace("\n", " ")), negrito);
+                // A header that the grid shows on two lines is written on two lines.
+                escreveLinha(colunas.Select(c => c.HeaderText.Split('\n')), negrito);
             };
 
             novaPagina();
@@ -189,7 +196,7 @@ namespace IxsaVan.generico
                     novaPagina();
                 }
 
-                escreveLinha(colunas.Select(c => Convert.ToString(linha.Cells[c.Index].FormattedValue)), fonte);
+                escreveLinha(colunas.Select(c => new[] { Convert.ToString(linha.Cells[c.Index].FormattedValue) }), fonte);
             }
 
             ArquivoTemporario.Abre(titulo + ".pdf", documento.Save);
@@ -197,7 +204,7 @@ namespace IxsaVan.generico
 
         private static DataGridView criaGrid(object linhas)
         {
-            return new DataGridView
+            var grid = new DataGridView
             {
                 DataSource = linhas,
                 Dock = DockStyle.Fill,
@@ -205,8 +212,12 @@ namespace IxsaVan.generico
                 AllowUserToAddRows = false,
                 RowHeadersVisible = false,
                 SelectionMode = DataGridViewSelectionMode.FullRowSelect,
-                AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill
+                AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells
             };
+
+            // The description takes the width that the other columns, fitted to their cells, leave.
+            grid.ColumnAdded += (sender, e) => e.Column.AutoSizeMode = e.Column.Name == "Descrição" ? DataGridViewAutoSizeColumnMode.Fill : DataGridViewAutoSizeColumnMode.NotSet;
+            return grid;
         }
 
         private Form criaJanela(string titulo, Control conteudo, params Button[] botoes)
@@ -216,13 +227,14 @@ namespace IxsaVan.generico
             var janela = new Form
             {
                 Text = titulo,
-                Size = new System.Drawing.Size(700, 400),
+                Size = new System.Drawing.Size(900, 400),
                 StartPosition = FormStartPosition.CenterParent,
                 ShowInTaskbar = false,
                 CancelButton = botoes.Last()
             };
             janela.Controls.Add(conteudo);
             janela.Controls.Add(rodape);
+            janela.Load += (sender, e) => CompatibilidadeMono.AoCarregar(janela);
             return janela;
         }
 
