@@ -12,7 +12,6 @@ namespace Domain.selectable
     [Serializable]
     public class SelectableItem
     {
-        public object Valor { get; set; }
         public string Texto { get; set; }
         public bool Selecionado { get; set; }
     }

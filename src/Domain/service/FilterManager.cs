@@ -61,13 +61,8 @@ namespace Domain.service
 
         private List<SelectableItem> criaItens(string propriedade, Func<string, bool> selecionado)
         {
-            return originalData.Select(item => valorDe(item, propriedade)).OrderBy(v => v).GroupBy(textoDe)
-                .Select(g => new SelectableItem
-                {
-                    Valor = g.First(),
-                    Texto = g.Key,
-                    Selecionado = selecionado(g.Key)
-                }).ToList();
+            return originalData.Select(item => valorDe(item, propriedade)).OrderBy(v => v).Select(textoDe).Distinct()
+                .Select(texto => new SelectableItem { Texto = texto, Selecionado = selecionado(texto) }).ToList();
         }
 
         private static string textoDe(object valor)
