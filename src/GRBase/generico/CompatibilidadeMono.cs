@@ -82,9 +82,10 @@ namespace GRBase.generico
                 string visiveis = colunasVisiveis(grid);
                 grid.Invalidated += (sender, e) =>
                 {
-                    if (colunasVisiveis(grid) != visiveis)
+                    string agora = colunasVisiveis(grid);
+                    if (agora != visiveis)
                     {
-                        visiveis = colunasVisiveis(grid);
+                        visiveis = agora;
                         ajustaColunas(grid);
                     }
                 };
