@@ -51,8 +51,10 @@ namespace CydaLor.Views
 
         public bool EditaObrigacaoAgendada(ObrigacaoAgendadaDTO obrigacaoAgendada, bool modoConsulta)
         {
-            var view = new ObrigacaoAgendadaView(obrigacaoAgendada, modoConsulta);
-            return view.ShowDialog() == DialogResult.OK;
+            using (var view = new ObrigacaoAgendadaView(obrigacaoAgendada, modoConsulta))
+            {
+                return view.ShowDialog() == DialogResult.OK;
+            }
         }
 
         public bool EditaGeracaoDeAgenda()
@@ -205,10 +207,11 @@ namespace CydaLor.Views
 
         private void mnSelecionarColunas_Click(object sender, EventArgs e)
         {
-            var view = new FSelecionaColunas(GetType().Name, grid.Columns);
-
-            // The grid is redrawn only when the column dialog is confirmed.
-            if (view.ShowDialog() != DialogResult.OK) return;
+            using (var view = new FSelecionaColunas(GetType().Name, grid.Columns))
+            {
+                // The grid is redrawn only when the column dialog is confirmed.
+                if (view.ShowDialog() != DialogResult.OK) return;
+            }
 
             grid.Refresh();
         }
