@@ -81,7 +81,10 @@ namespace IxsaVan.generico
         {
             var grid = criaGrid(Servicos2.ListaHistoricoDeTransacoes(Login.SessionId, tabela, id)
                 .Select(t => new { Data = t.Data.ToString("dd/MM/yyyy HH:mm:ss"), Usuário = t.Usuario, Descrição = t.Descricao }).ToList());
-            criaJanela(titulo, grid, botao("Fechar", DialogResult.Cancel)).ShowDialog(this);
+            using (Form janela = criaJanela(titulo, grid, botao("Fechar", DialogResult.Cancel)))
+            {
+                janela.ShowDialog(this);
+            }
         }
 
         /// <summary>
@@ -95,15 +98,17 @@ namespace IxsaVan.generico
                 lista.Items.Add(item.Texto, item.Selecionado);
             }
 
-            Form janela = criaJanela("Filtrar", lista, botao("OK", DialogResult.OK), botao("Cancelar", DialogResult.Cancel));
-            if (janela.ShowDialog(this) != DialogResult.OK)
+            using (Form janela = criaJanela("Filtrar", lista, botao("OK", DialogResult.OK), botao("Cancelar", DialogResult.Cancel)))
             {
-                return false;
-            }
+                if (janela.ShowDialog(this) != DialogResult.OK)
+                {
+                    return false;
+                }
 
-            for (int i = 0; i < opcoes.Itens.Count; i++)
-            {
-                opcoes.Itens[i].Selecionado = lista.GetItemChecked(i);
+                for (int i = 0; i < opcoes.Itens.Count; i++)
+                {
+                    opcoes.Itens[i].Selecionado = lista.GetItemChecked(i);
+                }
             }
 
             return true;
@@ -130,7 +135,10 @@ namespace IxsaVan.generico
                     showMessage(ex);
                 }
             };
-            criaJanela($"Documentos vinculados - {descricao}", grid, abrir, botao("Fechar", DialogResult.Cancel)).ShowDialog(this);
+            using (Form janela = criaJanela($"Documentos vinculados - {descricao}", grid, abrir, botao("Fechar", DialogResult.Cancel)))
+            {
+                janela.ShowDialog(this);
+            }
         }
 
         /// <summary>
