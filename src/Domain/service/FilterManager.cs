@@ -50,8 +50,11 @@ namespace Domain.service
 
         public void ApplyFilters()
         {
-            FilteredData = originalData.Where(item => opcoes.All(o => o.Value.Itens
-                .Any(i => i.Selecionado && i.Texto == textoDe(valorDe(item, o.Key))))).ToList();
+            FilteredData = originalData.Where(item => opcoes.All(o =>
+            {
+                string texto = textoDe(valorDe(item, o.Key));
+                return o.Value.Itens.Any(i => i.Selecionado && i.Texto == texto);
+            })).ToList();
         }
 
         public bool IsFiltered(string propriedade)
