@@ -701,7 +701,7 @@ namespace CydaLor
 			this.tbDia.Size = new System.Drawing.Size(38, 21);
 			this.tbDia.TabIndex = 5;
 			this.tbDia.Value = new decimal(new int[] { 1, 0, 0, 0 });
-			this.tbDia.Leave += new System.EventHandler(this.tbPrazo_Leave);
+			this.tbDia.Leave += new System.EventHandler(this.tbDia_Leave);
 			// 
 			// label6
 			// 

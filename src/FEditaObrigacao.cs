@@ -617,7 +617,7 @@ namespace CydaLor
 				// The handler is attached only after the bindings have applied the initial Checked
 				// value. Attaching it earlier would let loading clear every client's MesInicial
 				// and AnoInicial.
-				this.ckPrazoPorCliente.CheckedChanged += this.ckDefinirPorCliente_CheckedChanged;
+				this.ckPrazoPorCliente.CheckedChanged += this.ckPrazoPorCliente_CheckedChanged;
 
 				// Mono raises no SelectionChangeCommitted for a periodicity chosen with the arrow
 				// keys, so the choice is also written whenever the selected index changes.
@@ -752,7 +752,7 @@ namespace CydaLor
 			}
 		}
 
-		private void tbPrazo_Leave(Object sender, EventArgs e)
+		private void tbDia_Leave(Object sender, EventArgs e)
 		{
 			if (this.tbDia.Text == "")
 			{
@@ -777,7 +777,7 @@ namespace CydaLor
 			this.gridClientes.Refresh();
 		}
 
-		private void ckDefinirPorCliente_CheckedChanged(Object sender, EventArgs e)
+		private void ckPrazoPorCliente_CheckedChanged(Object sender, EventArgs e)
 		{
 			this.pnPrazo.Enabled = !this.ckPrazoPorCliente.Checked;
 
