@@ -9,6 +9,7 @@ using System.Xml.Serialization;
 using DataTransfer.DTO;
 using DataTransfer.Proxy;
 using Domain.entity;
+using GRBase.generico;
 using Infra.Type;
 
 namespace WebserviceClients.Services
@@ -131,7 +132,7 @@ namespace WebserviceClients.Services
                     }
                 }
 
-                var salva = copia(obrigacao);
+                var salva = CloneObject<Obrigacao>.Clone(obrigacao);
                 salva.Id = anterior?.Id ?? dados.Obrigacoes.Select(o => o.Id).DefaultIfEmpty().Max() + 1;
                 salva.ClienteObrigacoes = vinculos;
                 dados.Obrigacoes.RemoveAll(o => o.Id == salva.Id);
@@ -185,7 +186,7 @@ namespace WebserviceClients.Services
                     throw new Exception($"Obrigação já consta na agenda deste cliente em {obrigacaoAgendada.DataAgendada:dd/MM/yyyy}");
                 }
 
-                var salva = copia(obrigacaoAgendada);
+                var salva = CloneObject<ObrigacaoAgendadaDTO>.Clone(obrigacaoAgendada);
                 bool inclusao = dados.Agenda.RemoveAll(a => a.Id == salva.Id && a.Id > 0) == 0;
                 if (inclusao)
                 {
@@ -349,17 +350,6 @@ namespace WebserviceClients.Services
             using (var escritor = File.Create(arquivo))
             {
                 serializador.Serialize(escritor, dados);
-            }
-        }
-
-        private static T copia<T>(T objeto)
-        {
-            var serializadorDoObjeto = new XmlSerializer(typeof(T));
-            using (var memoria = new MemoryStream())
-            {
-                serializadorDoObjeto.Serialize(memoria, objeto);
-                memoria.Position = 0;
-                return (T)serializadorDoObjeto.Deserialize(memoria);
             }
         }
     }

@@ -1,22 +1,22 @@
 using System.IO;
 using System.Linq;
-using System.Runtime.Serialization.Formatters.Binary;
+using System.Xml.Serialization;
 
 namespace GRBase.generico
 {
     public static class CloneObject<T>
     {
         /// <summary>
-        /// A deep copy, through binary serialization, so T must be [Serializable].
+        /// A deep copy of the public properties, through XML serialization.
         /// </summary>
         public static T Clone(T objeto)
         {
+            var serializador = new XmlSerializer(typeof(T));
             using (var memoria = new MemoryStream())
             {
-                var formatador = new BinaryFormatter();
-                formatador.Serialize(memoria, objeto);
+                serializador.Serialize(memoria, objeto);
                 memoria.Position = 0;
-                return (T)formatador.Deserialize(memoria);
+                return (T)serializador.Deserialize(memoria);
             }
         }
 
