@@ -215,7 +215,12 @@ namespace WebserviceClients.Services
                     foreach (ClienteObrigacao vinculo in obrigacao.ClienteObrigacoes)
                     {
                         Cliente cliente = dados.Clientes.FirstOrDefault(c => c.Id == vinculo.IdCliente);
-                        var responsavel = dados.Usuarios.FirstOrDefault(u => u.Id == cliente?.IdUsuarioResponsavel);
+                        if (cliente == null)
+                        {
+                            continue;
+                        }
+
+                        var responsavel = dados.Usuarios.FirstOrDefault(u => u.Id == cliente.IdUsuarioResponsavel);
                         foreach (DateTime data in AgendaDeObrigacao.Datas(obrigacao, vinculo, inicio.Date, fim.Date))
                         {
                             var nova = new ObrigacaoAgendadaDTO
@@ -226,15 +231,15 @@ namespace WebserviceClients.Services
                                 TipoDeObrigacao = obrigacao.Tipo,
                                 DocumentoObrigatorio = obrigacao.DocumentoObrigatorio,
                                 IdCliente = vinculo.IdCliente,
-                                NomeDoCliente = cliente?.Nome,
-                                CnpjCpfDoCliente = cliente?.CnpjCpf,
+                                NomeDoCliente = cliente.Nome,
+                                CnpjCpfDoCliente = cliente.CnpjCpf,
                                 IdUsuario = responsavel?.Id,
                                 NomeDoUsuario = responsavel?.Nome,
                                 Situacao = "Em aberto",
                                 DataDaUltimaAtualizacao = DateTime.Now,
                                 TimeStamp = DateTime.Now.Ticks
                             };
-                            if (cliente == null || dados.Agenda.Any(a => mesmoAgendamento(a, nova)))
+                            if (dados.Agenda.Any(a => mesmoAgendamento(a, nova)))
                             {
                                 continue;
                             }
